@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -42,5 +43,25 @@ public partial class ELabel_New : Form
 		MOD_CONTROL = 2,
 		MOD_SHIFT = 4,
 		MOD_WIN = 8
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent()
+	{
+		workSpaceSales = new WorkSpaceSales();
+		SuspendLayout();
+		workSpaceSales.Dock = DockStyle.Fill;
+		ClientSize = new Size(1024, 700);
+		Controls.Add(workSpaceSales);
+		Text = "E-Label 蜂鸟";
+		ResumeLayout(false);
 	}
 }
