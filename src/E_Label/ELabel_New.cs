@@ -23,6 +23,7 @@ public partial class ELabel_New
 		RegisterHotKey(Handle, 1, (uint)(KeyFlags.MOD_CONTROL | KeyFlags.MOD_ALT), (uint)Keys.E);
 		hotKeyIds.Add(1);
 		isLoaded = true;
+		RememberBounds();
 	}
 
 	protected override void OnLocationChanged(EventArgs e)
