@@ -86,8 +86,9 @@ public class ProgramTests
         File.WriteAllText(Repo, "");
         try
         {
-            Assert.IsType<ELabel_New>(Start(null));
+            Assert.IsType<ELabel_New>(Start(form => { form.Paint += (s, e) => throw new FormatException(); form.Refresh(); }));
             Assert.Contains("IOException", File.ReadAllText(Directory.GetFiles(Logs)[0]));
+            Assert.Contains("FormatException", File.ReadAllText(Directory.GetFiles(Logs)[0]));
         }
         finally
         {
@@ -112,7 +113,7 @@ public class ProgramTests
         form.WindowState = FormWindowState.Minimized;
         Until(() => form.WindowState == FormWindowState.Minimized);
         form.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Message.Create(form.Handle, 0x0312, (IntPtr)1, IntPtr.Zero) });
-        Until(() => Form.ActiveForm == form);
+        Until(() => form.WindowState == FormWindowState.Normal && Form.ActiveForm == form);
         Assert.Equal(FormWindowState.Normal, form.WindowState);
         Assert.Equal(new Rectangle(40, 50, 600, 400), form.Bounds);
         Assert.Same(form, Form.ActiveForm);

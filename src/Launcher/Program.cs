@@ -116,9 +116,10 @@ internal static partial class Program
 	}
 
 	/// <summary>
-	/// This empty handler swallows UI-thread exceptions, so they never reach the outer catch.
+	/// Logs UI-thread exceptions, which never reach the outer catch.
 	/// </summary>
 	private static void Application_ThreadException(object sender, ThreadExceptionEventArgs t)
 	{
+		LogHelper.Current.WriteError(t.Exception, "");
 	}
 }
