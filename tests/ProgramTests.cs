@@ -87,8 +87,9 @@ public class ProgramTests
         try
         {
             Assert.IsType<ELabel_New>(Start(form => { form.Paint += (s, e) => throw new FormatException(); form.Refresh(); }));
-            Assert.Contains("IOException", File.ReadAllText(Directory.GetFiles(Logs)[0]));
-            Assert.Contains("FormatException", File.ReadAllText(Directory.GetFiles(Logs)[0]));
+            string log = File.ReadAllText(Directory.GetFiles(Logs)[0]);
+            Assert.Contains("IOException", log);
+            Assert.Contains("FormatException", log);
         }
         finally
         {
