@@ -40,10 +40,9 @@ internal static partial class Program
 			LogHelper.Current.WriteError(ex, "");
 		}
 		Application.EnableVisualStyles();
-		Application.SetCompatibleTextRenderingDefault(defaultValue: false);
+		Application.SetCompatibleTextRenderingDefault(false);
 		Application.ThreadException += Application_ThreadException;
-		string text = string.Empty;
-		string text2 = string.Empty;
+		string openFilePath = string.Empty;
 		try
 		{
 			// Two or more arguments select the viewer path; a single argument is treated as a file
@@ -51,42 +50,41 @@ internal static partial class Program
 			if (args.Length > 1)
 			{
 				string labelID = "";
-				string text3 = "";
-				string[] array = args;
-				foreach (string text4 in array)
+				string source = "";
+				foreach (string arg in args)
 				{
-					if (text4.StartsWith("labelid"))
+					if (arg.StartsWith("labelid"))
 					{
 						// Split(':')[1] throws when an argument has no colon; the outer catch
 						// shows that as a message box.
-						labelID = text4.Split(':')[1];
+						labelID = arg.Split(':')[1];
 					}
-					else if (text4.StartsWith("source"))
+					else if (arg.StartsWith("source"))
 					{
-						text3 = text4.Split(':')[1];
+						source = arg.Split(':')[1];
 					}
 				}
-				// An absent source leaves text3 empty, so neither viewer matches and the error
+				// An absent source argument leaves source empty, so neither viewer matches and the error
 				// message is shown.
-				if (text3.ToUpper().Equals("CC"))
+				if (source.ToUpper().Equals("CC"))
 				{
-					frmLBUI01 frmLBUI = new frmLBUI01
+					frmLBUI01 viewer = new frmLBUI01
 					{
 						ShowInTaskbar = true,
 						LabelID = labelID,
 						IsInRunElabel = false
 					};
-					Application.Run(frmLBUI);
+					Application.Run(viewer);
 				}
-				else if (text3.ToUpper().Equals("S"))
+				else if (source.ToUpper().Equals("S"))
 				{
-					frmLBUI02 frmLBUI2 = new frmLBUI02
+					frmLBUI02 viewer = new frmLBUI02
 					{
 						ShowInTaskbar = true,
 						LabelID = labelID,
 						IsInRunElabel = false
 					};
-					Application.Run(frmLBUI2);
+					Application.Run(viewer);
 				}
 				else
 				{
@@ -97,21 +95,21 @@ internal static partial class Program
 			{
 				if (args.Length != 0)
 				{
-					text2 = args[0];
-					if (text2.Equals("/setup"))
+					openFilePath = args[0];
+					if (openFilePath.Equals("/setup"))
 					{
-						// After the associations refresh, text2 is cleared so the workspace opens
+						// After the associations refresh, openFilePath is cleared so the workspace opens
 						// with no file.
 						SHChangeNotify(ChangeNotifyFlags.SHCNE_ASSOCCHANGED, ChangeNotifyEvent.SHCNF_IDLIST, IntPtr.Zero, IntPtr.Zero);
-						text2 = "";
+						openFilePath = "";
 					}
 				}
-				Application.Run(new ELabel_New(text2));
+				Application.Run(new ELabel_New(openFilePath));
 			}
 		}
-		catch (Exception ex2)
+		catch (Exception ex)
 		{
-			MessageBox.Show(ex2.Message + "\r" + ex2.StackTrace);
+			MessageBox.Show(ex.Message + "\r" + ex.StackTrace);
 		}
 	}
 
