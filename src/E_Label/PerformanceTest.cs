@@ -26,8 +26,7 @@ namespace E_Label
         public string Test2()
         {
             StringBuilder res = new StringBuilder();
-            // Only two stages are measured here, both from tick_count, which stays 0 in the shown
-            // code.
+            // Only two stages are measured here, both from tick_count, which stays 0.
             res.Append("Tabv角度测算" + (readinfo("Search GD_MATNR_ELabelSetting") - tick_count) + "ms;\n");
             res.Append("逻辑判断" + (readinfo("UpdateCacheELabelPack_Image") - readinfo("Search GD_MATNR_ELabelSetting")) + "ms;\n");
             return res.ToString();
